@@ -128,8 +128,12 @@ namespace chess_client
         private string recv()
         {
             string res = client.readMessage();
-            tProtoHistory.Items.Add(String.Format("Odebrano:\t{0}", res));
-            tProtoHistory.SelectedIndex = tProtoHistory.Items.Count - 1;
+            // bwRecv calls this from its worker thread, so the list is touched on the UI thread.
+            Invoke((MethodInvoker)delegate
+            {
+                tProtoHistory.Items.Add(String.Format("Odebrano:\t{0}", res));
+                tProtoHistory.SelectedIndex = tProtoHistory.Items.Count - 1;
+            });
             return res;
         }
 
@@ -139,154 +143,164 @@ namespace chess_client
             int roomCount = 0;
             string stat = String.Empty;
             while (client.isConnected())
-                try
+            {
+                string res = recv();
+                string[] toks = res.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+                // An empty message ends the loop, and the controls below are then reset to the
+                // logged-out state.
+                if (toks.Length == 0)
+                    break;
+                // The reply is handled on the UI thread: under Mono, touching the controls from
+                // this worker thread deadlocks the window.
+                Invoke((MethodInvoker)delegate
                 {
-                    string res = recv();
-                    string[] toks = res.Split(delim, StringSplitOptions.RemoveEmptyEntries);
-                    // An empty message ends the loop, and the controls below are then reset to the
-                    // logged-out state.
-                    if (toks.Length == 0)
-                        break;
-                    switch (toks[0])
+                    try
                     {
-                        case "ROOM_COUNT":
-                            roomCount = Convert.ToInt32(toks[1]);
-                            cRoom.Items.Clear();
-                            // Entry 0 is always the placeholder, so combo index = room number + 1
-                            // everywhere in this form.
-                            cRoom.Items.Add("<Nie wybrano>");
-                            // Room entries start at toks[2], 3 tokens each, and the status is the
-                            // third token of each entry. With roomCount=2, i takes 4 and 7, which
-                            // gives the labels "Pokój 1" and "Pokój 2" from (i-1)/3.
-                            for (int i = 4; i < 2 + 3 * roomCount; i += 3)
+                            switch (toks[0])
                             {
-                                switch (toks[i])
-                                {
-                                    case "EMPTY": stat = "Wolny"; break;
-                                    case "PARTIAL": stat = "Pojedyńczy gracz"; break;
-                                    case "FULL": stat = "Pełny"; break;
-                                    default: break;
-                                }
-                                cRoom.Items.Add(String.Format("Pokój {0}: {1}", (i - 1) / 3, stat));
+                                case "ROOM_COUNT":
+                                    roomCount = Convert.ToInt32(toks[1]);
+                                    cRoom.Items.Clear();
+                                    // Entry 0 is always the placeholder, so combo index = room number + 1
+                                    // everywhere in this form.
+                                    cRoom.Items.Add("<Nie wybrano>");
+                                    // Room entries start at toks[2], 3 tokens each, and the status is the
+                                    // third token of each entry. With roomCount=2, i takes 4 and 7, which
+                                    // gives the labels "Pokój 1" and "Pokój 2" from (i-1)/3.
+                                    for (int i = 4; i < 2 + 3 * roomCount; i += 3)
+                                    {
+                                        switch (toks[i])
+                                        {
+                                            case "EMPTY": stat = "Wolny"; break;
+                                            case "PARTIAL": stat = "Pojedyńczy gracz"; break;
+                                            case "FULL": stat = "Pełny"; break;
+                                            default: break;
+                                        }
+                                        cRoom.Items.Add(String.Format("Pokój {0}: {1}", (i - 1) / 3, stat));
+                                    }
+                                    // curRoom -1 maps to index 0, the "<Nie wybrano>" entry.
+                                    cRoom.SelectedIndex = curRoom + 1;
+                                    break;
+                                case "WELCOME_TO_ROOM":
+                                    cRoom.SelectedIndex = Convert.ToInt32(toks[1]) + 1;
+                                    // curRoom is derived from the combo index, so it stays consistent with
+                                    // the +1 offset.
+                                    curRoom = cRoom.SelectedIndex - 1;
+                                    send("LIST_ROOMS");
+                                    send("GET_OPPONENT");
+                                    send("GET_TURN");
+                                    send("GET_COLOR");
+                                    send("GET_MAP");
+                                    break;
+                                case "ROOM_FULL":
+                                    MessageBox.Show(this, "Wybrany pokój jest pełny.");
+                                    cRoom.SelectedIndex = 0;
+                                    curRoom = -1;
+                                    send("LIST_ROOMS");
+                                    break;
+                                case "ROOM_LEFT":
+                                    cRoom.SelectedIndex = 0;
+                                    curRoom = -1;
+                                    lOpponent.Text = "brak przeciwnika";
+                                    send("LIST_ROOMS");
+                                    break;
+                                case "OPPONENT_NAME":
+                                    send("GET_MAP");
+                                    send("GET_TURN");
+                                    lOpponent.Text = toks[1];
+                                    break;
+                                case "NO_OPPONENT":
+                                    lOpponent.Text = "brak przeciwnika";
+                                    myTurn = false;
+                                    break;
+                                case "YOUR_TURN":
+                                    // The map is only requested when the turn changes to us. Repeated
+                                    // YOUR_TURN messages do not fetch it again.
+                                    if (!myTurn)
+                                        send("GET_MAP");
+                                    lTurn.Text = tLogin.Text;
+                                    myTurn = true;
+                                    break;
+                                case "OPPONENT_TURN":
+                                    lTurn.Text = lOpponent.Text;
+                                    myTurn = false;
+                                    break;
+                                case "SENDING_MAP":
+                                    map = new byte[8, 8];
+                                    for (int i = 0; i < 8; i++)
+                                    {
+                                        // Each board rank in SENDING_MAP takes 9 tokens: a letter, then 8
+                                        // square values. For rank i the letter is at i*9+1 and the values
+                                        // at i*9+2 to i*9+9. For example, i=1 reads the letter from
+                                        // toks[10] and the values from toks[11..18]. The letter minus 'A'
+                                        // picks the first map index, so "C" fills map[2, 0..7].
+                                        int row = Encoding.ASCII.GetBytes(toks[i * 9 + 1])[0] - Encoding.ASCII.GetBytes("A")[0];
+                                        for (int j = 0; j < 8; j++)
+                                            map[row, j] = Convert.ToByte(toks[i * 9 + j + 2]);
+                                    }
+                                    drawMap();
+                                    pBoard.Enabled = true;
+                                    break;
+                                case "COLOR":
+                                    // myColor true means black, and false means white.
+                                    if (toks[1] == "BLACK")
+                                    {
+                                        lColor.Text = "czarny";
+                                        myColor = true;
+                                    }
+                                    else
+                                    {
+                                        lColor.Text = "biały";
+                                        myColor = false;
+                                    }
+                                    break;
+                                case "YOU_WIN":
+                                    MessageBox.Show(this, "Wygrałeś grę!");
+                                    myTurn = false;
+                                    break;
+                                case "YOU_LOOSE":
+                                    send("GET_MAP");
+                                    MessageBox.Show(this, "Przegrałeś grę!");
+                                    myTurn = false;
+                                    break;
+                                case "MOVED":
+                                    send("GET_MAP");
+                                    send("GET_TURN");
+                                    send("GET_MAP");
+                                    mvFrom.X = -1; mvFrom.Y = -1;
+                                    mvTo.X = -1; mvTo.Y = -1;
+                                    break;
+                                case "MOVE_INCORRECT":
+                                    MessageBox.Show(this, "Nieprawidłowy ruch");
+                                    pBoard.Enabled = true;
+                                    break;
+                                case "LOGGED_OUT":
+                                    client.disconnect();
+                                    break;
+                                case "YOU_ARE_NOT_IN_GAME":
+                                    mvFrom.X = -1; mvFrom.Y = -1;
+                                    mvTo.X = -1; mvTo.Y = -1;
+                                    // This shows the last board without the selection circles.
+                                    pBoard.Image = board;
+                                    pBoard.Enabled = true;
+                                    // The exception is caught just below. The message is shown and the
+                                    // receive loop keeps running.
+                                    throw new Exception("Nie jesteś w grze!");
                             }
-                            // curRoom -1 maps to index 0, the "<Nie wybrano>" entry.
-                            cRoom.SelectedIndex = curRoom + 1;
-                            break;
-                        case "WELCOME_TO_ROOM":
-                            cRoom.SelectedIndex = Convert.ToInt32(toks[1]) + 1;
-                            // curRoom is derived from the combo index, so it stays consistent with
-                            // the +1 offset.
-                            curRoom = cRoom.SelectedIndex - 1;
-                            send("LIST_ROOMS");
-                            send("GET_OPPONENT");
-                            send("GET_TURN");
-                            send("GET_COLOR");
-                            send("GET_MAP");
-                            break;
-                        case "ROOM_FULL":
-                            MessageBox.Show(this, "Wybrany pokój jest pełny.");
-                            cRoom.SelectedIndex = 0;
-                            curRoom = -1;
-                            send("LIST_ROOMS");
-                            break;
-                        case "ROOM_LEFT":
-                            cRoom.SelectedIndex = 0;
-                            curRoom = -1;
-                            lOpponent.Text = "brak przeciwnika";
-                            send("LIST_ROOMS");
-                            break;
-                        case "OPPONENT_NAME":
-                            send("GET_MAP");
-                            send("GET_TURN");
-                            lOpponent.Text = toks[1];
-                            break;
-                        case "NO_OPPONENT":
-                            lOpponent.Text = "brak przeciwnika";
-                            myTurn = false;
-                            break;
-                        case "YOUR_TURN":
-                            // The map is only requested when the turn changes to us. Repeated
-                            // YOUR_TURN messages do not fetch it again.
-                            if (!myTurn)
-                                send("GET_MAP");
-                            lTurn.Text = tLogin.Text;
-                            myTurn = true;
-                            break;
-                        case "OPPONENT_TURN":
-                            lTurn.Text = lOpponent.Text;
-                            myTurn = false;
-                            break;
-                        case "SENDING_MAP":
-                            map = new byte[8, 8];
-                            for (int i = 0; i < 8; i++)
-                            {
-                                // Each board rank in SENDING_MAP takes 9 tokens: a letter, then 8
-                                // square values. For rank i the letter is at i*9+1 and the values
-                                // at i*9+2 to i*9+9. For example, i=1 reads the letter from
-                                // toks[10] and the values from toks[11..18]. The letter minus 'A'
-                                // picks the first map index, so "C" fills map[2, 0..7].
-                                int row = Encoding.ASCII.GetBytes(toks[i * 9 + 1])[0] - Encoding.ASCII.GetBytes("A")[0];
-                                for (int j = 0; j < 8; j++)
-                                    map[row, j] = Convert.ToByte(toks[i * 9 + j + 2]);
-                            }
-                            drawMap();
-                            pBoard.Enabled = true;
-                            break;
-                        case "COLOR":
-                            // myColor true means black, and false means white.
-                            if (toks[1] == "BLACK")
-                            {
-                                lColor.Text = "czarny";
-                                myColor = true;
-                            }
-                            else
-                            {
-                                lColor.Text = "biały";
-                                myColor = false;
-                            }
-                            break;
-                        case "YOU_WIN":
-                            MessageBox.Show(this, "Wygrałeś grę!");
-                            myTurn = false;
-                            break;
-                        case "YOU_LOOSE":
-                            send("GET_MAP");
-                            MessageBox.Show(this, "Przegrałeś grę!");
-                            myTurn = false;
-                            break;
-                        case "MOVED":
-                            send("GET_MAP");
-                            send("GET_TURN");
-                            send("GET_MAP");
-                            mvFrom.X = -1; mvFrom.Y = -1;
-                            mvTo.X = -1; mvTo.Y = -1;
-                            break;
-                        case "MOVE_INCORRECT":
-                            MessageBox.Show(this, "Nieprawidłowy ruch");
-                            pBoard.Enabled = true;
-                            break;
-                        case "LOGGED_OUT":
-                            client.disconnect();
-                            break;
-                        case "YOU_ARE_NOT_IN_GAME":
-                            mvFrom.X = -1; mvFrom.Y = -1;
-                            mvTo.X = -1; mvTo.Y = -1;
-                            // This shows the last board without the selection circles.
-                            pBoard.Image = board;
-                            pBoard.Enabled = true;
-                            // The exception is caught just below. The message is shown and the
-                            // receive loop keeps running.
-                            throw new Exception("Nie jesteś w grze!");
                     }
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(this, ex.Message);
-                }
-            tRefresh.Enabled = false;
-            pProto.Enabled = false;
-            pLogon.Enabled = true;
-            scGame.Enabled = false;
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message);
+                    }
+                });
+            }
+            Invoke((MethodInvoker)delegate
+            {
+                tRefresh.Enabled = false;
+                pProto.Enabled = false;
+                pLogon.Enabled = true;
+                scGame.Enabled = false;
+            });
         }
 
         private void drawMap()
