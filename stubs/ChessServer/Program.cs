@@ -133,6 +133,7 @@ class Server
                     LogIn(s, arg1);
                 break;
             case "LOG_OUT":
+                LogOut(s);
                 s.Send("LOGGED_OUT");
                 break;
         }
