@@ -486,7 +486,11 @@ namespace chess_client
         {
             try
             {
-                Process.Start("doc.pdf");
+                // Mono's shell execute never hands a document to xdg-open, so on Unix it is called directly.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "doc.pdf");
+                else
+                    Process.Start("doc.pdf");
             }
             catch (Exception ex)
             {

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -212,6 +214,35 @@ namespace chess_client.Tests
             Menu(window, "mDebug");
             Assert.False(Get<Control>(window, "pProto").Visible);
             Assert.Equal(453, window.Height);
+        }
+
+        [Fact]
+        public void Documentation_OpensDocPdf_OrSaysWhyNot()
+        {
+            // a stand-in xdg-open on PATH records what it is asked to open
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string opener = Path.Combine(bin, "xdg-open"), opened = Path.Combine(bin, "opened");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$PWD/$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + opener).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            fMain window = Start();
+            try
+            {
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                Menu(window, "mOpenHelp");
+                Until(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0);
+                Assert.StartsWith("%PDF", File.ReadAllText(File.ReadAllText(opened).Trim()));
+
+                Environment.SetEnvironmentVariable("PATH", Path.Combine(bin, "none"));
+                Menu(window, "mOpenHelp");
+                Assert.Single(Shown);
+                Assert.NotEmpty(Shown[0]);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]
