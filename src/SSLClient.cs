@@ -45,25 +45,22 @@ namespace chess_client
             ssl.Flush();
         }
 
-        // zwraca "" gdy serwer zamknął połączenie; wątek odbierający i fMain_FormClosed mogą czytać jednocześnie
+        // zwraca "" gdy serwer zamknął połączenie
         public string readMessage()
         {
-            lock (this)
+            string line;
+            try
             {
-                string line;
-                try
-                {
-                    line = reader.ReadLine();
-                }
-                catch (IOException)
-                {
-                    line = null; // połączenie zerwane: tak jak zamknięte przez serwer
-                }
-                if (line != null)
-                    return line;
-                connected = false;
-                return "";
+                line = reader.ReadLine();
             }
+            catch (IOException)
+            {
+                line = null; // połączenie zerwane: tak jak zamknięte przez serwer
+            }
+            if (line != null)
+                return line;
+            connected = false;
+            return "";
         }
 
         public bool isConnected()

@@ -72,6 +72,9 @@ namespace chess_client
         {
             try
             {
+                // After Rozłącz the receive worker reads until LOGGED_OUT; a new connection waits for it to end.
+                while (bwRecv.IsBusy)
+                    Application.DoEvents();
                 client.connect(tAddress.Text, (int)nPort.Value, "chess");
                 send( String.Format( "LOGIN {0} {1}", tLogin.Text, tPass.Text ) );
                 String res = recv();
@@ -326,6 +329,7 @@ namespace chess_client
                         case 5: g.DrawImage(images.Images["white_king.png"], 20 + i * 40, 20 + j * 40); break;
                         case 6: g.DrawImage(images.Images["white_queen.png"], 20 + i * 40, 20 + j * 40); break;
                     }
+            g.Dispose();
             pBoard.Image = board;
         }
 
@@ -400,6 +404,7 @@ namespace chess_client
                     g.DrawEllipse(Pens.Red, mvFrom.X * 40 + 20, 300 - mvFrom.Y * 40, 40, 40);
                 if (mvTo.X >= 0 && mvTo.Y >= 0)
                     g.DrawEllipse(Pens.Green, mvTo.X * 40 + 20, 300 - mvTo.Y * 40, 40, 40);
+                g.Dispose();
                 pBoard.Image = tmp;
                 if (mvFrom.X >= 0 && mvTo.X >= 0)
                 {
@@ -436,6 +441,9 @@ namespace chess_client
             if (from.ShowDialog() == DialogResult.OK)
                 try
                 {
+                    // After LOG_OUT the receive worker reads until LOGGED_OUT; a new connection waits for it to end.
+                    while (bwRecv.IsBusy)
+                        Application.DoEvents();
                     client.connect(from.tAddress.Text, (int)from.nPort.Value, "chess");
                     send(String.Format("CREATE {0} {1}", from.tLogin.Text, from.tPass.Text));
                     String res = recv();
@@ -529,11 +537,11 @@ namespace chess_client
         {
             if (client.isConnected())
             {
-                // On close, the logout reply is read and discarded before disconnecting. The
-                // history list is not updated.
+                // On close, the receive worker reads the logout reply and disconnects. The form waits
+                // for it, so only one thread reads the connection.
                 client.sendMessage("LOG_OUT");
-                client.readMessage();
-                client.disconnect();
+                while (bwRecv.IsBusy)
+                    Application.DoEvents();
             }
         }
     

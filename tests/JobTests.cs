@@ -189,9 +189,9 @@ namespace chess_client.Tests
             Click(window, "bDisconnect");
             Assert.True(Get<Control>(window, "pLogon").Enabled);
             Assert.False(Get<Control>(window, "scGame").Enabled);
-            Until(() => History(window).Contains("Odebrano:\tLOGGED_OUT") && !Get<BackgroundWorker>(window, "bwRecv").IsBusy);
-            Login(window, NewLogin, NewPass);
+            Login(window, NewLogin, NewPass); // at once, while the old connection's LOGGED_OUT is still on its way
             Assert.True(Get<Control>(window, "scGame").Enabled);
+            Assert.Empty(Shown.Skip(2));
         }
 
         [Fact]
@@ -259,6 +259,7 @@ namespace chess_client.Tests
         {
             fMain window = Player();
             window.Close();
+            Assert.False(Get<BackgroundWorker>(window, "bwRecv").IsBusy); // no thread reads the closed connection
             fMain again = Start();
             Login(again, NewLogin, NewPass);
             Assert.True(Get<Control>(again, "scGame").Enabled);
