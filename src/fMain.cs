@@ -237,9 +237,9 @@ namespace chess_client
                                         // at i*9+2 to i*9+9. For example, i=1 reads the letter from
                                         // toks[10] and the values from toks[11..18]. The letter minus 'A'
                                         // picks the first map index, so "C" fills map[2, 0..7].
-                                        int row = Encoding.ASCII.GetBytes(toks[i * 9 + 1])[0] - Encoding.ASCII.GetBytes("A")[0];
+                                        int col = Encoding.ASCII.GetBytes(toks[i * 9 + 1])[0] - Encoding.ASCII.GetBytes("A")[0];
                                         for (int j = 0; j < 8; j++)
-                                            map[row, j] = Convert.ToByte(toks[i * 9 + j + 2]);
+                                            map[col, j] = Convert.ToByte(toks[i * 9 + j + 2]);
                                     }
                                     drawMap();
                                     pBoard.Enabled = true;
@@ -420,9 +420,9 @@ namespace chess_client
 
         private void mAbout_Click(object sender, EventArgs e)
         {
-            fAbout from = new fAbout();
-            from.Icon = this.Icon;
-            from.ShowDialog(this);
+            fAbout form = new fAbout();
+            form.Icon = this.Icon;
+            form.ShowDialog(this);
         }
 
         private void mCreateAccount_Click(object sender, EventArgs e)
@@ -433,29 +433,29 @@ namespace chess_client
                 else
                     send("LOG_OUT");
 
-            fCreateAccount from = new fCreateAccount();
-            from.tAddress.Text = tAddress.Text;
-            from.nPort.Value = nPort.Value;
-            from.Icon = this.Icon;
+            fCreateAccount form = new fCreateAccount();
+            form.tAddress.Text = tAddress.Text;
+            form.nPort.Value = nPort.Value;
+            form.Icon = this.Icon;
 
-            if (from.ShowDialog() == DialogResult.OK)
+            if (form.ShowDialog() == DialogResult.OK)
                 try
                 {
                     // After LOG_OUT the receive worker reads until LOGGED_OUT; a new connection waits for it to end.
                     while (bwRecv.IsBusy)
                         Application.DoEvents();
-                    client.connect(from.tAddress.Text, (int)from.nPort.Value, "chess");
-                    send(String.Format("CREATE {0} {1}", from.tLogin.Text, from.tPass.Text));
+                    client.connect(form.tAddress.Text, (int)form.nPort.Value, "chess");
+                    send(String.Format("CREATE {0} {1}", form.tLogin.Text, form.tPass.Text));
                     String res = recv();
 
                     // Account creation logs the user in directly. On success, the dialog's values
                     // are copied back into the logon fields.
                     if (res == "USER_LOGGED_IN")
                     {
-                        tAddress.Text = from.tAddress.Text;
-                        nPort.Value = from.nPort.Value;
-                        tLogin.Text = from.tLogin.Text;
-                        tPass.Text = from.tPass.Text;
+                        tAddress.Text = form.tAddress.Text;
+                        nPort.Value = form.nPort.Value;
+                        tLogin.Text = form.tLogin.Text;
+                        tPass.Text = form.tPass.Text;
 
                         curRoom = -1;
 
