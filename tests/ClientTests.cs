@@ -12,10 +12,10 @@ using Xunit;
 
 namespace chess_client.Tests
 {
-    // One test a job of ../shared/JOBS.md, then the error paths they rest on.
-    public class JobTests : UiTest
+    // One test for each thing a user does with the program, then the error paths they rest on.
+    public class ClientTests : UiTest
     {
-        public JobTests(ServerFixture server) : base(server) { }
+        public ClientTests(ServerFixture server) : base(server) { }
 
         // an account made by the program's own SSLClient, logged out again
         string Account()
